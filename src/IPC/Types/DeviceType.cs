@@ -1,0 +1,7 @@
+namespace FenleRix.IPC.Types
+{
+	public enum DeviceType
+	{
+		Mouse
+	}
+}
