@@ -72,7 +72,6 @@ namespace FenleRix.CoreUI.Devices
 				this.HideScreenArrangementControl();
 		}
 
-		// null selects the profile of all applications
 		protected void SetAppProfile(object appProfile)
 		{
 			this.BaseAppProfStripPanel.SelectedItem = appProfile;
